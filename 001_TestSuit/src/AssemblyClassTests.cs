@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using NUnit.Framework;
 
 namespace TestSuit
@@ -13,32 +14,30 @@ namespace TestSuit
         [Test]
         public void TestGetAllPublicFileFromAssembly()
         {
-            // Any exception is only written to the console, so this test passes even when the
-            // library cannot be loaded or inspected.
             try
             {
-                // The absolute path requires a Debug build at this exact location.
-                string strTestDllName = "D:\\Work\\Study\\InitInsertSqlScript\\InitInsertSqlScript\\bin\\Debug\\InitInsertSqlScript.dll";
+                string strTestDllName = typeof(TestSuitClass.ClassProvider).Assembly.Location;
                 TestSuitClass.ClassProvider pro = new TestSuitClass.ClassProvider();
                 Type[] ts = pro.GetAllPublicClassFromAssembly(strTestDllName);
                 // The bound Length - 1 with <= visits every element, and an empty array prints
                 // nothing.
                 for (int i = 0; i <= ts.Length - 1; i++)
                     System.Console.WriteLine(ts[i].Name);
+                Assert.That(Array.ConvertAll(ts, t => t.Name), Is.SupersetOf(new[] { "ClassProvider", "TestClassBuilder", "CSFileWriter" }));
             }
             catch (Exception e)
             {
                 System.Console.WriteLine(e.Message);
+                throw;
             }
         }
 
         [Test]
         public void TestGetPublicFunctionFromType()
         {
-            // As above, failures are printed rather than failing the test.
             try
             {
-                string strTestDllName = "D:\\Work\\Study\\InitInsertSqlScript\\InitInsertSqlScript\\bin\\Debug\\InitInsertSqlScript.dll";
+                string strTestDllName = typeof(TestSuitClass.ClassProvider).Assembly.Location;
 
                 TestSuitClass.ClassProvider pro = new TestSuitClass.ClassProvider();
                 Type[] ts = pro.GetAllPublicClassFromAssembly(strTestDllName);
@@ -48,10 +47,13 @@ namespace TestSuit
                     foreach (System.Reflection.MemberInfo m in ms)
                         System.Console.WriteLine(m.Name);
                 }
+                Assert.That(Array.ConvertAll(pro.GetClassPublicFunction(typeof(TestSuitClass.ClassProvider)), m => m.Name),
+                    Is.EquivalentTo(new[] { "GetAllPublicClassFromAssembly", "GetClassPublicFunction" }));
             }
             catch (Exception e)
             {
                 System.Console.WriteLine(e.Message);
+                throw;
             }
         }
 
@@ -59,20 +61,37 @@ namespace TestSuit
         [Test]
         public void TestGetTestClassString()
         {
-            string strTestDllName = "D:\\Work\\Study\\InitInsertSqlScript\\InitInsertSqlScript\\bin\\Debug\\InitInsertSqlScript.dll";
+            string strTestDllName = typeof(TestSuitClass.ClassProvider).Assembly.Location;
 
-            // This only constructs the builder, so the test fails only if the constructor throws.
             TestSuitClass.TestClassBuilder t = new TestSuitClass.TestClassBuilder();
+            TestSuitClass.ClassProvider pro = new TestSuitClass.ClassProvider();
+            Type type = Array.Find(pro.GetAllPublicClassFromAssembly(strTestDllName), x => x.Name == "ClassProvider");
+            string s = t.GetTestClassString(type.Name, pro.GetClassPublicFunction(type), "OPQ");
+            Assert.That(s, Does.Contain("namespace OPQ"));
+            Assert.That(s, Does.Contain("public class TestClassProvider"));
+            Assert.That(s, Does.Contain("public void TestGetClassPublicFunction()"));
         }
 
 
         [Test]
         public void TestCreateCSFileForEachClass()
         {
-            string strTestDllName = "D:\\Work\\Study\\InitInsertSqlScript\\InitInsertSqlScript\\bin\\Debug\\InitInsertSqlScript.dll";
+            string strTestDllName = typeof(TestSuitClass.ClassProvider).Assembly.Location;
             TestSuitClass.CSFileWriter f = new TestSuitClass.CSFileWriter();
             // Without a try block, any exception thrown here fails the test.
-            f.CreateCSFileForeachClass(strTestDllName, "OPQ", @"D:\evvodor\");
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            f.CreateCSFileForeachClass(strTestDllName, "OPQ", folder);
+            Assert.That(File.ReadAllText(folder + "ClassProvider.cs"), Does.Contain("public class TestClassProvider"));
+        }
+
+        [Test]
+        public void TestGetAllPublicClassFromNonAssemblyThrows()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "not an assembly");
+            TestSuitClass.ClassProvider pro = new TestSuitClass.ClassProvider();
+            Assert.Throws<BadImageFormatException>(() => pro.GetAllPublicClassFromAssembly(path));
         }
     }
 }
