@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using NUnit.Framework;
 
 namespace TestSuit
@@ -70,6 +71,10 @@ namespace TestSuit
             Assert.That(s, Does.Contain("namespace OPQ"));
             Assert.That(s, Does.Contain("public class TestClassProvider"));
             Assert.That(s, Does.Contain("public void TestGetClassPublicFunction()"));
+
+            string overloads = t.GetTestClassString("StringBuilder", pro.GetClassPublicFunction(typeof(System.Text.StringBuilder)), "OPQ");
+            System.Text.RegularExpressions.MatchCollection names = System.Text.RegularExpressions.Regex.Matches(overloads, @"public void (\w+)\(\)");
+            Assert.That(names.Select(m => m.Groups[1].Value), Is.Unique.And.Contains("TestAppend").And.Contains("TestAppend_2"));
         }
 
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace TestSuitClass
@@ -25,14 +26,14 @@ namespace TestSuitClass
             ClassProvider fProvider = new ClassProvider();
             Type[] types =  fProvider.GetAllPublicClassFromAssembly(fileName);
             TestClassBuilder builder = new TestClassBuilder();
-            // Two types sharing a simple name in different namespaces map to the same file, and
-            // the later one overwrites the earlier.
+            // A type whose simple name is already taken is written under its full name.
+            HashSet<string> fileNames = new HashSet<string>();
             foreach ( Type type in types)
             {
                string classString = builder.GetTestClassString(type.Name, fProvider.GetClassPublicFunction(type), nameSpace);
                // The folder is joined by plain concatenation, so it must already end with a path
                // separator.
-               WriteToCSFile(classString, csFileFolder + type.Name + ".cs");
+               WriteToCSFile(classString, csFileFolder + (fileNames.Add(type.Name) ? type.Name : type.FullName) + ".cs");
             }
         }
 

@@ -38,10 +38,15 @@ namespace TestSuitClass
             .Append(tap + "{")
             .Append("\n");
 
-            // Overloads share a name, so they produce duplicate test method names and the
-            // generated class will not compile.
+            // Overloads share a name, so each one after the first gets its number as a suffix.
             for (int i=0;i<=methodForClass.Length-1;i++)
-            GetTestMethodString(sb, methodForClass[i]);
+            {
+                int overload = 1;
+                for (int j = 0; j < i; j++)
+                    if (methodForClass[j].Name == methodForClass[i].Name)
+                        overload++;
+                GetTestMethodString(sb, methodForClass[i], overload);
+            }
 
             sb.Append("\n")
             .Append(tap + "}")
@@ -52,14 +57,14 @@ namespace TestSuitClass
             
 
         }
-        private void GetTestMethodString(StringBuilder sb,MemberInfo mi)
+        private void GetTestMethodString(StringBuilder sb,MemberInfo mi,int overload)
         {
 
             string tap = "\t\t";
             // An empty method list still yields a valid empty fixture class.
             sb.Append(tap + "[Test]")
             .Append("\n")
-            .Append(tap + "public void Test" + mi.Name + "()")
+            .Append(tap + "public void Test" + mi.Name + (overload > 1 ? "_" + overload : "") + "()")
             .Append(tap + "\n" + tap + "{\n" + tap + "}")
             .Append("\n");
             
