@@ -26,16 +26,16 @@ namespace TestSuitClass
         public string GetTestClassString(String classname, MemberInfo[] methodForClass,string nameSpace)
         {
 
-            string tap = "\t";
+            string tab = "\t";
             StringBuilder sb = new StringBuilder();
             AddingNameSpace(sb,nameSpace);
 
 
-            sb.Append(tap + "[TestFixture]")
+            sb.Append(tab + "[TestFixture]")
             .Append("\n")
-            .Append(tap + "public class Test" + classname)
+            .Append(tab + "public class Test" + classname)
             .Append("\n")
-            .Append(tap + "{")
+            .Append(tab + "{")
             .Append("\n");
 
             // Overloads share a name, so each one after the first gets its number as a suffix.
@@ -49,7 +49,7 @@ namespace TestSuitClass
             }
 
             sb.Append("\n")
-            .Append(tap + "}")
+            .Append(tab + "}")
             .Append("\n")
             .Append("}")
             .Append("\n");
@@ -60,12 +60,12 @@ namespace TestSuitClass
         private void GetTestMethodString(StringBuilder sb,MemberInfo mi,int overload)
         {
 
-            string tap = "\t\t";
+            string tab = "\t\t";
             // An empty method list still yields a valid empty fixture class.
-            sb.Append(tap + "[Test]")
+            sb.Append(tab + "[Test]")
             .Append("\n")
-            .Append(tap + "public void Test" + mi.Name + (overload > 1 ? "_" + overload : "") + "()")
-            .Append(tap + "\n" + tap + "{\n" + tap + "}")
+            .Append(tab + "public void Test" + mi.Name + (overload > 1 ? "_" + overload : "") + "()")
+            .Append(tab + "\n" + tab + "{\n" + tab + "}")
             .Append("\n");
             
         }
